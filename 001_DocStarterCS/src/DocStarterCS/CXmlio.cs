@@ -1,0 +1,13 @@
+namespace DocStarterCS
+{
+    class CXmlio
+    {
+        /// <summary>
+        /// This class has no members beyond an empty constructor.
+        /// </summary>
+        public CXmlio()
+        {
+
+        }
+    }
+}
