@@ -33,7 +33,6 @@ namespace DocStarterCS
             this.Bounds = new Rectangle(m_Kankyou.LeftPos, m_Kankyou.TopPos, m_Kankyou.WinWidth, m_Kankyou.WinHeight);
             miToMiniTest.Checked = m_Kankyou.ToMiniTest;
             miToMiniExe.Checked = m_Kankyou.ToMiniExe;
-            ShowKidouList(-1);
         }
 
         //
