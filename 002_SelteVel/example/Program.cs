@@ -9,6 +9,8 @@ namespace SelteVelExample {
 		static int Main(string[] args) {
 			FileAccLib oFileAccLib = new FileAccLib();
 			int overSw = (args.Length > 2) ? int.Parse(args[2]) : 3;
+			args[0] = Path.GetFullPath(args[0]);
+			args[1] = Path.GetFullPath(args[1]);
 
 			if(!Directory.Exists(args[0])) {
 				Console.WriteLine("FileCopySw: {0}", oFileAccLib.FileCopySw(args[0], args[1], overSw, 0));

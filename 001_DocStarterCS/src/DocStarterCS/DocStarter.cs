@@ -296,6 +296,7 @@ namespace DocStarterCS
         private void miSave_Click(object sender, EventArgs e)
         {
             saveFileDialog1.InitialDirectory = m_Kankyou.DstrFolderPath;
+            saveFileDialog1.FileName = "";
             if (saveFileDialog1.ShowDialog(this) == DialogResult.OK)
             {
                 m_Kankyou.DstrFolderPath = Path.GetDirectoryName(saveFileDialog1.FileName);
