@@ -94,6 +94,9 @@ public class DocStarterTests
     public void Settings_AndHistories_ComeBackAfterRestart()
     {
         DocStarter win = NewWindow();
+        // 環境ファイルが無ければデフォルト
+        Assert.Equal(new[] { 100, 20, 40 }, new[] { 0, 14, 29 }.Select(i => win.m_Kankyou.SizeView[i]));
+        Assert.Equal(Application.StartupPath, win.m_Kankyou.DstrFolderPath);
         win.Bounds = new Rectangle(40, 30, 500, 320);
         win.miToMiniTest.Checked = true;
         CKidouDlg dlg = win.CreateKidouDlg(0, -1);

@@ -1,5 +1,7 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using SelteVel;
 using Xunit;
@@ -100,6 +102,31 @@ public class FileAccLibTests
         File.SetLastWriteTime(src, DateTime.Now.AddHours(1));
         Assert.Equal(FileAccLib.RETSTS_NORMAL, lib.FileCopySw(src, dst, 1, 0));
         Assert.Equal("new", File.ReadAllText(dst));
+
+        // コピー中にコピー元が縮んだら、止まらずにサイズ不一致を返す(止まった時は数秒後にキャンセルする)
+        string big = Path.Combine(folder, "big.bin");
+        string copy = Path.Combine(folder, "copy.bin");
+        File.WriteAllBytes(big, new byte[20000000]);
+        DateTime cancelAt = DateTime.MaxValue;
+        Timer timer = new Timer { Interval = 1 };
+        timer.Tick += (sender, e) =>
+        {
+            Form bar = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form is FileCopyBarDlg);
+            if (bar != null && cancelAt == DateTime.MaxValue && File.Exists(copy))
+            {
+                Process.Start("truncate", "-s 1000 " + big).WaitForExit();
+                cancelAt = DateTime.Now.AddSeconds(5);
+            }
+            if (bar != null && DateTime.Now > cancelAt)
+            {
+                ((Button)bar.Controls.Find("btCancel", true)[0]).PerformClick();
+            }
+        };
+        timer.Start();
+        int ret = lib.FileCopySw(big, copy, 0, 0);
+        timer.Dispose();
+        Assert.NotEqual(DateTime.MaxValue, cancelAt);
+        Assert.Equal(FileAccLib.RETSTS_SYSTEM_COPYFILE_ERR2, ret);
     }
 
     private FolderCopyBarDlg CopyFolder(string src, string dst, long copySize, int overSw)

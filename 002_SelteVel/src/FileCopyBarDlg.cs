@@ -127,10 +127,9 @@ namespace SelteVel {
 						ReadCount = (int)sfileSize;
 					}
 
-					// ReadBytes returns a new array that can be shorter at the end of the stream,
-					// so later chunk sizes follow its length.
-					rBytes = sRead.ReadBytes(ReadCount);
-					dWrite.Write(rBytes);
+					// ReadBytes returns a new array that can be shorter at the end of the stream.
+					// It is written but not kept, so the chunk size stays the buffer size.
+					dWrite.Write(sRead.ReadBytes(ReadCount));
 
 					sfileSize -= ReadCount;
 					bytecnt += ReadCount;
@@ -223,7 +222,7 @@ namespace SelteVel {
 				// 表示文字列のセット
 				laSorPath.Text = m_Spath;
 				laDisPath.Text = m_Dpath;
-				laCopySize.Text = String.Format("ファイルサイズ(bytes): {0:0,000}", m_SorSize);
+				laCopySize.Text = String.Format("ファイルサイズ(bytes): {0:#,0}", m_SorSize);
 			} else {
 				laSorPath.Text = "";
 				laDisPath.Text = "";

@@ -216,6 +216,13 @@ namespace DocStarterCS
                 m_CfgFolder = Application.StartupPath;
             }
 
+            // Explorer画面サイズと*.dstrファイルのフォルダは引数なしの場合と同じデフォルトにする
+            int[] TempSize = { 100, 40, 100, 100, 50, 40, 40, 40, 100, 70, 50, 40, 70, 70, 20 };
+            for (int i = 0; i < 30; i++)
+            {
+                m_SizeView[i] = (i < TempSize.Length) ? TempSize[i] : 40;
+            }
+            m_DstrFolderPath = Application.StartupPath;
 
             // DocStarter.cfgをDocStarter.exeと同じフォルダから読みだす
             CfgRead();

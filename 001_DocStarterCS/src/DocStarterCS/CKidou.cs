@@ -417,6 +417,7 @@ namespace DocStarterCS
                 {
                     retCode = -1;
                 }
+                p.Dispose();
             }
             else
             {

@@ -503,6 +503,7 @@ namespace DocStarterCS
                             }
 
                         }
+                        exeProcess.Dispose();
                     }
                 }
             }

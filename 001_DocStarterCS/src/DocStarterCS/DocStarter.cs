@@ -269,6 +269,7 @@ namespace DocStarterCS
                 {
                     exeProcess.WaitForExit();
                 }
+                exeProcess.Dispose();
                 return 0;
             }
             if (Directory.Exists(kidou.KidouPath))
