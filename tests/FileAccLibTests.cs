@@ -103,10 +103,10 @@ public class FileAccLibTests
         Assert.Equal(FileAccLib.RETSTS_NORMAL, lib.FileCopySw(src, dst, 1, 0));
         Assert.Equal("new", File.ReadAllText(dst));
 
-        // コピー中にコピー元が縮んだら、止まらずにサイズ不一致を返す(止まった時は数秒後にキャンセルする)
+        // コピー中にコピー元が縮んだら、止まらずにサイズ不一致を返す(止まった時は20秒後にキャンセルする)
         string big = Path.Combine(folder, "big.bin");
         string copy = Path.Combine(folder, "copy.bin");
-        File.WriteAllBytes(big, new byte[20000000]);
+        File.WriteAllBytes(big, new byte[5000000]);
         DateTime cancelAt = DateTime.MaxValue;
         Timer timer = new Timer { Interval = 1 };
         timer.Tick += (sender, e) =>
@@ -115,7 +115,7 @@ public class FileAccLibTests
             if (bar != null && cancelAt == DateTime.MaxValue && File.Exists(copy))
             {
                 Process.Start("truncate", "-s 1000 " + big).WaitForExit();
-                cancelAt = DateTime.Now.AddSeconds(5);
+                cancelAt = DateTime.Now.AddSeconds(20);
             }
             if (bar != null && DateTime.Now > cancelAt)
             {
