@@ -215,7 +215,7 @@ public class DocStarterTests
         Add(win, Item("Later", "/later.txt"));
 
         Assert.Equal(-1, win.DstrRead(file));
-        win.m_Kankyou.CfgWright();
+        win.m_Kankyou.CfgWrite();
         Assert.Equal(-1, win.DstrRead(Path.Combine(folder, "DocStarter.cfg")));
         Assert.Equal("Keep;Later;", Names(win));
         win.Close();

@@ -41,7 +41,7 @@ namespace DocStarterCS
         private int m_WinWidth = 455;
         private int m_WinHeight = 250;
         /// <summary>
-        /// Always 30 entries, because CfgWright and CfgRead both loop exactly 30 times. An array
+        /// Always 30 entries, because CfgWrite and CfgRead both loop exactly 30 times. An array
         /// assigned through SizeView must hold at least 30, or the write fails into its catch.
         /// </summary>
         private int[] m_SizeView = new int[30];
@@ -231,7 +231,7 @@ namespace DocStarterCS
         //
         // 反映された環境をCfgFileNameに従って書き込む
         //
-        public int CfgWright()
+        public int CfgWrite()
         {
             int retCode = -1;
 

@@ -46,7 +46,7 @@ namespace DocStarterCS
             m_Kankyou.TopPos = rect.Top;
             m_Kankyou.WinWidth = rect.Width;
             m_Kankyou.WinHeight = rect.Height;
-            m_Kankyou.CfgWright();
+            m_Kankyou.CfgWrite();
         }
 
         //
