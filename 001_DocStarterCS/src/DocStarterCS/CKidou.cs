@@ -266,9 +266,9 @@ namespace DocStarterCS
             // for a list with fewer than two items.
             if (index > 0 && index < Kidous.Count && Kidous.Count >= 2)
             {
-                CKidou m_TempClass = Kidous[index];
+                CKidou tempKidou = Kidous[index];
                 Kidous.RemoveAt(index);
-                Kidous.Insert(index - 1, m_TempClass);
+                Kidous.Insert(index - 1, tempKidou);
             }
             else
             {
@@ -285,17 +285,17 @@ namespace DocStarterCS
             bool retCode = true;
             if (index >= 0 && index < Kidous.Count - 1 && Kidous.Count >= 2)
             {
-                CKidou m_TempClass = Kidous[index];
+                CKidou tempKidou = Kidous[index];
                 Kidous.RemoveAt(index);
                 // After RemoveAt the list is one shorter, so moving the second-to-last item lands
                 // at the end. Inserting at Count would give the same result as Add.
                 if (index + 1 >= Kidous.Count)
                 {
-                    Kidous.Add(m_TempClass);
+                    Kidous.Add(tempKidou);
                 }
                 else
                 {
-                    Kidous.Insert(index + 1, m_TempClass);
+                    Kidous.Insert(index + 1, tempKidou);
                 }
             }
             else

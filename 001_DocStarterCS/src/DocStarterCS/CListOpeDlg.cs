@@ -90,7 +90,7 @@ namespace DocStarterCS
 
 
         //
-        // Form1_Load イベントハンドラ
+        // CListOpeDlg_Load イベントハンドラ
         //
         private void CListOpeDlg_Load(object sender, System.EventArgs e)
         {
@@ -246,13 +246,13 @@ namespace DocStarterCS
         {
             int i, iMax;
             DialogResult result;
-            string m_path = "";
+            string path = "";
 
             folderBrowserDialog1.Description = "アイテムを追加します";
             result = folderBrowserDialog1.ShowDialog();
             if (result == DialogResult.OK)
             {
-                m_path = folderBrowserDialog1.SelectedPath;
+                path = folderBrowserDialog1.SelectedPath;
 
                 iMax = lbComboList.Items.Count;
                 // The limit is checked before the duplicate test, so a full list reports the limit
@@ -265,7 +265,7 @@ namespace DocStarterCS
                     {
                         // The == comparison is exact and case-sensitive, so the same folder
                         // written with different case counts as new.
-                        if ((string)lbComboList.Items[i] == m_path)
+                        if ((string)lbComboList.Items[i] == path)
                         {
                             break;
                         }
@@ -273,7 +273,7 @@ namespace DocStarterCS
                     // i only reaches iMax when the loop ran through without a match.
                     if (i == iMax)
                     {
-                        lbComboList.Items.Add(m_path);
+                        lbComboList.Items.Add(path);
 
                         lbComboList.SelectedIndex = lbComboList.Items.Count - 1;
 
@@ -281,7 +281,7 @@ namespace DocStarterCS
                     else
                     {
                         string psMsg;
-                        psMsg = string.Format("重複登録は控えています。\r\n[{0}]", m_path);
+                        psMsg = string.Format("重複登録は控えています。\r\n[{0}]", path);
                         MessageBox.Show(psMsg, "操作エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
