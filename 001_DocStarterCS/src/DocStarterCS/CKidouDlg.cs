@@ -49,7 +49,7 @@ namespace DocStarterCS
             }
         }
         #endregion
-        #region Oeration
+        #region Operation
         public int Operation
         {
             set
@@ -803,12 +803,9 @@ namespace DocStarterCS
         {
             // i is reused after the loop. Equal to Items.Count means no match was found, otherwise
             // it is the index of the match.
-            int 
-                i, 
-                j;
+            int i, j;
             //  コンボボックスのテキスト入力値を変数に記入
-            string 
-                inputStr = combo.Text;
+            string inputStr = combo.Text;
             //  リストに登録されているキャプションの最初から繰返し処理
             for (i = 0; i < combo.Items.Count; i++)
             {
