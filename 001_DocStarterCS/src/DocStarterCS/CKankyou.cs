@@ -165,6 +165,21 @@ namespace DocStarterCS
         //
         public CKankyou()
         {
+            SetDefault();
+
+            // 起動時の基準フォルダ指定のデフォルトを作る
+            //
+            m_CfgFolder = Application.StartupPath;
+
+            // DocStarter.cfgをDocStarter.exeと同じフォルダから読みだす
+            CfgRead();
+        }
+
+        //
+        // Explorer画面サイズと*.dstrファイルのフォルダのデフォルト(両方のコンストラクタで共通)
+        //
+        private void SetDefault()
+        {
             // Explorer同時起動数毎のExplorer画面サイズ
             //
             int iMax;
@@ -185,16 +200,9 @@ namespace DocStarterCS
                 }
             }
 
-            // 起動時の基準フォルダ指定のデフォルトを作る
-            //
-            m_CfgFolder = Application.StartupPath;
-
             // *.dstrファイルを見つけるためのフォルダを作る
             //
             m_DstrFolderPath = Application.StartupPath;
-
-            // DocStarter.cfgをDocStarter.exeと同じフォルダから読みだす
-            CfgRead();
         }
 
         //
@@ -217,12 +225,7 @@ namespace DocStarterCS
             }
 
             // Explorer画面サイズと*.dstrファイルのフォルダは引数なしの場合と同じデフォルトにする
-            int[] TempSize = { 100, 40, 100, 100, 50, 40, 40, 40, 100, 70, 50, 40, 70, 70, 20 };
-            for (int i = 0; i < 30; i++)
-            {
-                m_SizeView[i] = (i < TempSize.Length) ? TempSize[i] : 40;
-            }
-            m_DstrFolderPath = Application.StartupPath;
+            SetDefault();
 
             // DocStarter.cfgをDocStarter.exeと同じフォルダから読みだす
             CfgRead();
